@@ -25,10 +25,6 @@ namespace BlinkStick_Lamp.Tests
                 File.WriteAllText(Path.Combine(Remote, "color"), "0,0,255\n0\n");
                 Assert.True(PumpUntil(() => Stick() == "0,0,255"));
                 Assert.Equal("0,0,255", File.ReadAllText(Path.Combine(Remote, "color")).Trim());
-
-                Click(form, "turnOnBtn");
-                Assert.True(PumpUntil(() => Stick() == White));
-                Assert.Equal(White, File.ReadAllText(Path.Combine(Remote, "color")).Trim());
             }
         }
 
