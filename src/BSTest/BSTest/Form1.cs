@@ -127,6 +127,7 @@ namespace BlinkStick_Lamp
             {
                 MessageBox.Show(ex.Message);
             }
+            notifyIcon.Visible = false;
             if (Debug.IsLinux) Environment.Exit(1);
             else Application.Exit();
         }
