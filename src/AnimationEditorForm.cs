@@ -240,6 +240,7 @@ namespace BlinkStick_Lamp
                 {
                     AnimationManager.saveAnimation(animationName.Text, aps);
                 }
+                else return;
             }
             else
             {
