@@ -29,7 +29,7 @@ namespace BlinkStick_Lamp
 
             this.animationIdentifier = animationIdentifier;
             animationName.Text = animationIdentifier;
-            if (!String.IsNullOrEmpty(animationIdentifier)) animationPartsListBox.Items.AddRange(AnimationManager.getAnimation(animationIdentifier));
+            if (!String.IsNullOrEmpty(animationIdentifier)) animationPartsListBox.Items.AddRange(Array.ConvertAll(AnimationManager.getAnimation(animationIdentifier), part => part.Clone()));
             currentAnimationPart = null;
         }
 
