@@ -6,7 +6,7 @@ namespace BlinkStick_Lamp
 {
     static class AdditionalFunctions
     {
-        public static class SingleInstace
+        public static class SingleInstance
         {
             private const int HWND_BROADCAST = 0xffff;
             private static FileStream lockFile;

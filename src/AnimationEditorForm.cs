@@ -381,12 +381,12 @@ namespace BlinkStick_Lamp
 
         private void duplicateToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            List<Object> baddingAnimation = new List<Object>();
+            List<Object> duplicatedParts = new List<Object>();
             foreach (AnimationPart item in animationPartsListBox.SelectedItems)
             {
-                baddingAnimation.Add(item.Clone());
+                duplicatedParts.Add(item.Clone());
             }
-            animationPartsListBox.Items.AddRange(baddingAnimation.ToArray());
+            animationPartsListBox.Items.AddRange(duplicatedParts.ToArray());
         }
     }
 }

@@ -15,7 +15,7 @@ namespace BlinkStick_Lamp
         public static MatchType FindColor(Color color, out string name)
         {
             MatchType matchType = MatchType.NoMatch;
-            int closesetDifference = 0;
+            int closestDifference = 0;
 
             name = "";
 
@@ -35,11 +35,11 @@ namespace BlinkStick_Lamp
                 bv = color.B - checkColor.B;
                 int closenessValue = av * av + rv * rv + gv * gv + bv * bv;
 
-                if (matchType == MatchType.NoMatch || closenessValue < closesetDifference)
+                if (matchType == MatchType.NoMatch || closenessValue < closestDifference)
                 {
                     matchType = MatchType.ClosestMatch;
                     name = pi.Name;
-                    closesetDifference = closenessValue;
+                    closestDifference = closenessValue;
                 }
             }
             return matchType;

@@ -56,7 +56,7 @@ namespace BlinkStick_Lamp
         }
         protected override void WndProc(ref Message m)
         {
-            if (!Debug.IsLinux && m.Msg == AdditionalFunctions.SingleInstace.WM_SHOWME)
+            if (!Debug.IsLinux && m.Msg == AdditionalFunctions.SingleInstance.WM_SHOWME)
             {
                 notifyIcon_MouseClick(null, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 1));
             }

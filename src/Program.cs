@@ -21,7 +21,7 @@ namespace BlinkStick_Lamp
             {
                 bool ret;
                 System.Threading.Mutex objMutex = new System.Threading.Mutex(true, Application.ProductName, out ret);
-                if (Debug.IsLinux) ret = AdditionalFunctions.SingleInstace.LockOnLinux();
+                if (Debug.IsLinux) ret = AdditionalFunctions.SingleInstance.LockOnLinux();
                 if (ret && System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length == 1)
                 {
                     Form1 mainForm = new Form1();
@@ -35,7 +35,7 @@ namespace BlinkStick_Lamp
                 }
                 else
                 {
-                    AdditionalFunctions.SingleInstace.ShowForm();
+                    AdditionalFunctions.SingleInstance.ShowForm();
                 }
             }
             else
