@@ -94,7 +94,7 @@ namespace BlinkStick_Lamp
                             colorCodes.Add(colorCodes[0]);
                         }
                     }
-                    sw.WriteLine(part.type + "|" + part.setType + "|" + string.Join(";", (string[])colorCodes.ToArray()) + "|" + part.repeats + "|" + part.duration + "|" + part.steps + "|" + part.sleepTime);
+                    sw.WriteLine(part.type + "|" + part.setType + "|" + string.Join(";", colorCodes.ToArray()) + "|" + part.repeats + "|" + part.duration + "|" + part.steps + "|" + part.sleepTime);
                 }
             }
         }

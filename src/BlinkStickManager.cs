@@ -37,10 +37,8 @@ namespace BlinkStick_Lamp
         public RgbColor getCurrentColor()
         {
             byte red, green, blue;
-            RgbColor color = new RgbColor();
             getDevice().GetColor(out red, out green, out blue);
-            color = RgbColor.FromRgb(red, green, blue);
-            return color;
+            return RgbColor.FromRgb(red, green, blue);
         }
 
         public Color convertColor(RgbColor color)
@@ -96,8 +94,7 @@ namespace BlinkStick_Lamp
 
         public void morphColor(Color color, int duration = 500, int steps = 50)
         {
-            RgbColor rcolor = convertColor(color);
-            morphColor(rcolor, duration, steps);
+            morphColor(convertColor(color), duration, steps);
         }
 
         public void setColor(Color color)
@@ -149,8 +146,7 @@ namespace BlinkStick_Lamp
             RgbColor[] rColors = new RgbColor[colors.Count()];
             for (int i = 0; i < colors.Count(); i++)
             {
-                RgbColor rgbColor = convertColor(colors[i]);
-                rColors[i] = rgbColor;
+                rColors[i] = convertColor(colors[i]);
             }
             setColors(rColors, brightness);
         }

@@ -22,7 +22,7 @@ namespace BlinkStick_Lamp
             Console.WriteLine(text);
             try
             {
-                Form1 mainForm = (Form1)Application.OpenForms.OfType<Form1>().First();
+                Form1 mainForm = Application.OpenForms.OfType<Form1>().First();
                 if (mainForm.InvokeRequired)
                 {
                     mainForm.Invoke((MethodInvoker)delegate
