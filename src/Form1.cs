@@ -295,9 +295,9 @@ namespace BlinkStick_Lamp
 
         private void editAnimationsBtn_Click(object sender, EventArgs e)
         {
-            String temp = "";
-            if (animationList.SelectedItem != null) temp = animationList.SelectedItem.ToString();
-            AnimationEditorForm anim = new AnimationEditorForm(temp);
+            String selectedAnimation = "";
+            if (animationList.SelectedItem != null) selectedAnimation = animationList.SelectedItem.ToString();
+            AnimationEditorForm anim = new AnimationEditorForm(selectedAnimation);
             DialogResult dialogResult = anim.ShowDialog();
             animationList.Items.Clear();
             animationList.Items.Add("");
@@ -306,9 +306,9 @@ namespace BlinkStick_Lamp
             {
                 blinkstickRemoteAnim.saveAnimationsList();
             }
-            if (temp != "" && dialogResult != DialogResult.No)
+            if (selectedAnimation != "" && dialogResult != DialogResult.No)
             {
-                animationList.SelectedItem = temp;
+                animationList.SelectedItem = selectedAnimation;
             }
             else if (dialogResult == DialogResult.Yes)
             {
@@ -318,11 +318,11 @@ namespace BlinkStick_Lamp
 
         private void playAnimationBtn_Click(object sender, EventArgs e)
         {
-            String temp = "";
-            if (animationList.SelectedItem != null) temp = animationList.SelectedItem.ToString();
-            if (AnimationManager.animationExists(temp))
+            String selectedAnimation = "";
+            if (animationList.SelectedItem != null) selectedAnimation = animationList.SelectedItem.ToString();
+            if (AnimationManager.animationExists(selectedAnimation))
             {
-                playAnimation(temp);
+                playAnimation(selectedAnimation);
             }
             else
             {
