@@ -217,9 +217,7 @@ namespace BlinkStick_Lamp
         {
             if (consoleLogTB.Lines.Count() > 128)
             {
-                consoleLogTB.SelectionStart = 0;
-                consoleLogTB.SelectionLength = consoleLogTB.GetFirstCharIndexFromLine(32); // chars in first 32 lines
-                consoleLogTB.SelectedText = "";
+                consoleLogTB.Text = consoleLogTB.Text.Substring(consoleLogTB.GetFirstCharIndexFromLine(32)); // drop chars in first 32 lines
             }
         }
 
